@@ -1,0 +1,64 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Advertisements;
+
+public class CounterFruit49 : MonoBehaviour {
+
+	public Image fruit;
+	public GameObject LevelComplete;
+	public GameObject Apples;
+	public GameObject G;
+	bool LcAds;
+	bool OnlyOnce;
+	// Use this for initialization
+	void Start () {
+		OnlyOnce = true;
+		fruit.fillAmount = 0;
+	}
+	// Update is called once per frame
+	void Update () {
+		if (fruit.fillAmount == 1)
+		{
+			Ground4.OnlyOnce1 = false;
+			// PlayerPrefs persists "Lock46", so the unlock survives a restart.
+			PlayerPrefs.SetInt ("Lock46", 1);
+			Apples.SetActive(false);
+			G.SetActive(false);
+			// Ads and the level-complete screen follow three seconds after the play objects are
+			// hidden.
+			Invoke ("t1", 3);
+		}
+
+		
+	}
+	void t1()
+	{
+		admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle,admob.AdPosition.TOP_LEFT,0,"defaultBanner");
+		// Only the first t1 call shows an ad. Networks are tried in order, and every branch,
+		// including the StartApp fallback, clears OnlyOnce. Later calls still open LevelComplete.
+		if (OnlyOnce) {
+			if (Advertisement.IsReady ()) {
+				Advertisement.Show ();
+				OnlyOnce = false;
+			} else if (Vungle.isAdvertAvailable ("VUNGLE_PLACEMENT_ID")) {
+				Vungle.playAd ("VUNGLE_PLACEMENT_ID");
+				OnlyOnce = false;
+			} else if (Heyzap.HZInterstitialAd.IsAvailable()) {
+				Heyzap.HZInterstitialAd.Show ();
+				Heyzap.HZInterstitialAd.Fetch ();
+				OnlyOnce = false;
+			}
+			else if (admob.Admob.Instance().isInterstitialReady())
+			{
+				admob.Admob.Instance().showInterstitial();
+				admob.Admob.Instance().loadInterstitial();
+				OnlyOnce = false;
+			}else {
+				StartApp.StartAppWrapper.showAd();
+				StartApp.StartAppWrapper.loadAd();
+				OnlyOnce = false;
+			}
+		}
+		LevelComplete.SetActive (true);
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class FruitCollisionLevel8 : MonoBehaviour
+{
+	void Start()
+	{
+
+	}
+
+	void Update()
+	{
+	}
+}

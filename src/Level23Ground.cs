@@ -1,0 +1,39 @@
+using UnityEngine;
+
+/// <summary>
+/// Ground piece for the "Bangon" tag that adds 0.2 to the bar on the first hit.
+/// </summary>
+public class Level23Ground : MonoBehaviour {
+
+	public GameObject Bangon,BangonCrash;
+	public UnityEngine.UI.Image fruit;
+	bool OnlyOnce = false;
+	// Use this for initialization
+
+	void Start () {
+		// Armed in Start so that repeat contacts add nothing.
+		OnlyOnce = true;
+	}
+
+	void OnCollisionEnter(Collision otherObj)
+	{if (otherObj.gameObject.tag == "Bangon") {
+
+			if (OnlyOnce) {
+				fruit.fillAmount += 0.2f;
+				OnlyOnce = false;
+			}
+			Bangon.GetComponent<Animation> ().enabled = false;
+			BangonCrash.GetComponent<Animation> ().enabled = true;
+			// Going kinematic freezes the fruit so the crash plays in place.
+			Bangon.GetComponent<Rigidbody> ().isKinematic = true;
+			// Invoke resolves t1 by name, which breaks if it is renamed.
+			Invoke ("t1", 2f);
+
+		}
+
+	}
+	void t1(){
+		
+		Bangon.SetActive(false);
+	}
+}

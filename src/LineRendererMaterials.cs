@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no fields or logic, so attaching it changes nothing.
+/// </summary>
+public class LineRendererMaterials : MonoBehaviour {
+}
