@@ -147,7 +147,7 @@ public class LockButtons : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Lock20") == 1)
         {
-            Lock19.SetActive(false);
+            Lock20.SetActive(false);
         }
         if (PlayerPrefs.GetInt("Lock20") == 1)
         {
