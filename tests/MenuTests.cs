@@ -293,13 +293,16 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void PauseTriesUnityAdsVungleHeyzapAdMobThenStartApp()
+    public void PauseAndRateTryUnityAdsVungleHeyzapAdMobThenStartApp()
     {
-        AssertChain(() =>
+        foreach (string button in new[] { "pause", "Rateus" })
         {
-            ButtonsCode buttons = Engine.Create<ButtonsCode>();
-            Engine.Frame(0);
-            buttons.pause();
-        }, "UnityAds", "Vungle", "Heyzap", "AdMob", "StartApp");
+            AssertChain(() =>
+            {
+                ButtonsCode buttons = Engine.Create<ButtonsCode>();
+                Engine.Frame(0);
+                Call(buttons, button);
+            }, "UnityAds", "Vungle", "Heyzap", "AdMob", "StartApp");
+        }
     }
 }

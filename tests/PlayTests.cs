@@ -261,6 +261,13 @@ public class PlayTests : SceneTest
         Assert.Same(AdSize.MediumRectangle, Banner().size);
         // t1 was invoked on every frame at the target, yet one interstitial shows.
         Assert.Equal(new[] { "StartApp" }, Shown());
+        AssertChain(() =>
+        {
+            MonoBehaviour fresh = Create(counter.GetType());
+            Engine.Frame(0);
+            Field<Image>(fresh, "fruit").fillAmount = target;
+            Run(3.1f);
+        }, "UnityAds", "Vungle", "Heyzap", "AdMob", "StartApp");
     }
 
     [Fact]
@@ -330,6 +337,7 @@ public class PlayTests : SceneTest
             Engine.Contact(ground.gameObject, Tagged("Player"));
             Assert.True(Field<GameObject>(ground, "G").activeSelf);
             Engine.Contact(ground.gameObject, Tagged("Birds"));
+            Engine.Contact(ground.gameObject, Tagged("Birds"));
             Assert.False(Field<GameObject>(ground, "G").activeSelf);
             Assert.False(Field<GameObject>(ground, "Apples").activeSelf);
             Assert.Contains(moving, a => !a.enabled);
@@ -342,34 +350,18 @@ public class PlayTests : SceneTest
             Assert.Equal(rated == 0, rate.activeSelf);
             Assert.Equal(rated == 1, complete.activeSelf);
         }
-    }
-
-    [Fact]
-    public void LevelEndAdsFollowTheirNetworkOrder()
-    {
-        // The bird levels load an AdMob interstitial at Start, so StartApp is never reached there.
+        // An AdMob interstitial is loaded at Start, so StartApp is never reached here.
         AssertChain(() =>
         {
-            Level1Ground ground = Engine.Create<Level1Ground>();
-            ground.WaterMellon.AddComponent<Animation>();
+            MonoBehaviour ground = Create(type);
+            Field<GameObject>(ground, "WaterMellon").AddComponent<Animation>();
+            Field<GameObject>(ground, "WaterMellon").AddComponent<Animator>();
+            Field<GameObject>(ground, "WaterMellon").AddComponent<Rigidbody>();
+            Field<GameObject>(ground, "WaterMellonCrash").AddComponent<Animator>();
             Engine.Frame(0);
             Engine.Contact(ground.gameObject, Tagged("Birds"));
             Run(4);
         }, "UnityAds", "Vungle", "Heyzap", "AdMob");
-        AssertChain(() =>
-        {
-            Ground4 ground = Engine.Create<Ground4>();
-            Engine.Frame(0);
-            Engine.Contact(ground.gameObject, Tagged("Player"));
-            Run(8);
-        }, "Heyzap", "UnityAds", "Vungle", "AdMob", "StartApp");
-        AssertChain(() =>
-        {
-            CounterFruit7 counter = Engine.Create<CounterFruit7>();
-            Engine.Frame(0);
-            counter.fruit.fillAmount = 0.8f;
-            Run(3.1f);
-        }, "UnityAds", "Vungle", "Heyzap", "AdMob", "StartApp");
     }
 
     [Fact]
@@ -454,6 +446,14 @@ public class PlayTests : SceneTest
         Run(8);
         Assert.True(after.G1.activeSelf);
         Assert.False(after.GameOver.activeSelf);
+
+        AssertChain(() =>
+        {
+            Ground4 ground = Engine.Create<Ground4>();
+            Engine.Frame(0);
+            Engine.Contact(ground.gameObject, Tagged("Player"));
+            Run(8);
+        }, "Heyzap", "UnityAds", "Vungle", "AdMob", "StartApp");
     }
 
     [Fact]
