@@ -53,7 +53,7 @@ namespace StandIn
         {
             Unload();
             now = 0;
-            Time.time = Time.deltaTime = 0;
+            Time.deltaTime = 0;
             Time.timeScale = 1;
             Application.loadedLevelName = null;
             Drawn.Clear();
@@ -119,7 +119,6 @@ namespace StandIn
         {
             Time.deltaTime = seconds * Time.timeScale;
             now += Time.deltaTime;
-            Time.time = (float)now;
             Time.timeSinceLevelLoad += Time.deltaTime;
 
             foreach (MonoBehaviour behaviour in Live(false).Where(b => !b.awoken).ToList())

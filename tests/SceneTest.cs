@@ -89,7 +89,7 @@ public abstract class SceneTest
         }
     }
 
-    protected static Admob.Shown Banner(string name = "defaultBanner")
+    protected static Admob.Placement Banner(string name = "defaultBanner")
     {
         return Admob.Instance().banners.GetValueOrDefault(name);
     }

@@ -30,7 +30,7 @@ namespace admob
 
     public class Admob
     {
-        public class Shown
+        public class Placement
         {
             public AdSize size;
             public int position;
@@ -45,19 +45,19 @@ namespace admob
         /// </summary>
         public static void Reset() => instance = new Admob();
 
-        public readonly Dictionary<string, Shown> banners = new Dictionary<string, Shown>();
-        public readonly Dictionary<string, Shown> nativeBanners = new Dictionary<string, Shown>();
+        public readonly Dictionary<string, Placement> banners = new Dictionary<string, Placement>();
+        public readonly Dictionary<string, Placement> nativeBanners = new Dictionary<string, Placement>();
         public bool interstitialLoaded;
         public int interstitialsShown;
 
         public void showBannerRelative(AdSize size, int position, int marginY, string instanceName)
         {
-            banners[instanceName] = new Shown { size = size, position = position };
+            banners[instanceName] = new Placement { size = size, position = position };
         }
 
         public void showNativeBannerRelative(AdSize size, int position, int marginY, string adUnitId, string instanceName)
         {
-            nativeBanners[instanceName] = new Shown { size = size, position = position };
+            nativeBanners[instanceName] = new Placement { size = size, position = position };
         }
 
         public void removeBanner(string instanceName) => banners.Remove(instanceName);

@@ -18,18 +18,20 @@ namespace UnityEngine
             Engine.Destroy(obj);
         }
 
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        /// <summary>
+        /// A copy of the object, with copies of its components, at that place.
+        /// </summary>
+        public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
         {
-            GameObject source = original as GameObject ?? (original as Component)?.gameObject;
-            GameObject copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
+            GameObject copy = new GameObject(original.name + "(Clone)") { tag = original.tag };
             copy.transform.position = position;
             copy.transform.rotation = rotation;
-            foreach (Component component in source.components.Where(c => !(c is Transform)))
+            foreach (Component component in original.components.Where(c => !(c is Transform)))
             {
-                copy.Attach(component.CopyFor(copy));
+                copy.Attach(component.Copy());
             }
-            copy.SetActive(source.activeSelf);
-            return original is GameObject ? copy as T : copy.GetComponent(original.GetType()) as T;
+            copy.SetActive(original.activeSelf);
+            return copy;
         }
 
         public static T[] FindObjectsOfType<T>() where T : Object
@@ -68,11 +70,6 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component
         {
             return components.OfType<T>().FirstOrDefault();
-        }
-
-        public Component GetComponent(Type type)
-        {
-            return components.FirstOrDefault(type.IsInstanceOfType);
         }
 
         public T[] GetComponents<T>() where T : Component
@@ -119,14 +116,13 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
-        public string tag => gameObject.tag;
 
         public T GetComponent<T>() where T : Component
         {
             return gameObject.GetComponent<T>();
         }
 
-        internal virtual Component CopyFor(GameObject owner)
+        internal virtual Component Copy()
         {
             return (Component)MemberwiseClone();
         }
@@ -156,9 +152,9 @@ namespace UnityEngine
             Debug.Log(message);
         }
 
-        internal override Component CopyFor(GameObject owner)
+        internal override Component Copy()
         {
-            MonoBehaviour copy = (MonoBehaviour)base.CopyFor(owner);
+            MonoBehaviour copy = (MonoBehaviour)base.Copy();
             copy.awoken = false;
             copy.started = false;
             return copy;

@@ -10,7 +10,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; internal set; }
-        public static float time { get; internal set; }
         public static float timeSinceLevelLoad { get; internal set; }
         public static float timeScale { get; set; } = 1f;
     }
@@ -56,7 +55,6 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0,
         L = 108,
         U = 117,
     }
@@ -78,7 +76,6 @@ namespace UnityEngine
     {
         None,
         Locked,
-        Confined,
     }
 
     public static class Cursor
