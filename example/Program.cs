@@ -81,7 +81,7 @@ static class Program
         Step("built");
 
         levels.Level1();
-        Run(4);
+        Engine.Run(4);
         Step("Level1, 4 s");
 
         Engine.MouseDown(new Vector2(200, 200));
@@ -94,14 +94,14 @@ static class Program
         Engine.Frame(0.1f);
         Step("ball hits the ground");
 
-        Run(4);
+        Engine.Run(4);
         Step("4 s");
 
         buttons.Later();
         Step("Later");
 
         buttons.NextButton();
-        Run(0.4f);
+        Engine.Run(0.4f);
         Step("Next");
     }
 
@@ -110,14 +110,6 @@ static class Program
         GameObject hidden = new GameObject(name);
         hidden.SetActive(false);
         return hidden;
-    }
-
-    static void Run(float seconds)
-    {
-        for (int i = 0; i < Math.Round(seconds * 10); i++)
-        {
-            Engine.Frame(0.1f);
-        }
     }
 
     static void Scene(string name)

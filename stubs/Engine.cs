@@ -30,13 +30,11 @@ namespace StandIn
             public MonoBehaviour Target;
             public string Method;
             public double Due;
-            public long Order;
         }
 
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Pending> invokes = new List<Pending>();
         static double now;
-        static long scheduled;
 
         public static IReadOnlyList<GameObject> Objects => objects;
         public static readonly List<Drawing> Drawn = new List<Drawing>();
@@ -121,12 +119,12 @@ namespace StandIn
             now += Time.deltaTime;
             Time.timeSinceLevelLoad += Time.deltaTime;
 
-            foreach (MonoBehaviour behaviour in Live(false).Where(b => !b.awoken).ToList())
+            foreach (MonoBehaviour behaviour in Live(true).Where(b => !b.awoken).ToList())
             {
                 behaviour.awoken = true;
                 Call(behaviour, "Awake", null);
             }
-            foreach (MonoBehaviour behaviour in Live(true).Where(b => b.awoken && !b.started).ToList())
+            foreach (MonoBehaviour behaviour in Live(false).Where(b => b.awoken && !b.started).ToList())
             {
                 if (Running(behaviour, false))
                 {
@@ -142,6 +140,17 @@ namespace StandIn
 
             Input.mouseDown = Input.mouseUp = false;
             Input.keysDown.Clear();
+        }
+
+        /// <summary>
+        /// Frames of a tenth of a second until that much game time has passed.
+        /// </summary>
+        public static void Run(float seconds)
+        {
+            for (int i = 0; i < Math.Round(seconds * 10); i++)
+            {
+                Frame(0.1f);
+            }
         }
 
         /// <summary>
@@ -222,7 +231,7 @@ namespace StandIn
 
         internal static void Schedule(MonoBehaviour target, string method, float delay)
         {
-            invokes.Add(new Pending { Target = target, Method = method, Due = now + delay, Order = scheduled++ });
+            invokes.Add(new Pending { Target = target, Method = method, Due = now + delay });
         }
 
         /// <summary>
@@ -258,10 +267,10 @@ namespace StandIn
                 || (parameters.Length == 1 && (argument == null || parameters[0].ParameterType.IsInstanceOfType(argument)));
         }
 
-        static IEnumerable<MonoBehaviour> Live(bool enabledOnly)
+        static IEnumerable<MonoBehaviour> Live(bool evenDisabled)
         {
             return objects.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>().ToList())
-                .Where(b => Running(b, !enabledOnly));
+                .Where(b => Running(b, evenDisabled));
         }
 
         static bool Running(MonoBehaviour behaviour, bool evenDisabled)
@@ -272,7 +281,7 @@ namespace StandIn
 
         static void Each(string method)
         {
-            foreach (MonoBehaviour behaviour in Live(true).Where(b => b.started).ToList())
+            foreach (MonoBehaviour behaviour in Live(false).Where(b => b.started).ToList())
             {
                 if (Running(behaviour, false))
                 {
@@ -285,7 +294,7 @@ namespace StandIn
         {
             while (true)
             {
-                Pending next = invokes.Where(p => p.Due <= now + 1e-6).OrderBy(p => p.Due).ThenBy(p => p.Order).FirstOrDefault();
+                Pending next = invokes.Where(p => p.Due <= now + 1e-6).OrderBy(p => p.Due).FirstOrDefault();
                 if (next == null)
                 {
                     return;

@@ -18,15 +18,15 @@ public class MenuTests : SceneTest
         Engine.Frame(0);
         Assert.Same(AdSize.MediumRectangle, Banner().size);
 
-        Run(2.4f);
+        Engine.Run(2.4f);
         Assert.Empty(Shown());
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.Same(AdSize.IABBanner, Banner().size);
         Assert.Equal(AdPosition.TOP_CENTER, Banner().position);
         Assert.Equal(new[] { "StartApp" }, Shown());
         Assert.Null(Application.loadedLevelName);
 
-        Run(1.5f);
+        Engine.Run(1.5f);
         Assert.Equal("MainMenu", Application.loadedLevelName);
     }
 
@@ -37,13 +37,13 @@ public class MenuTests : SceneTest
         {
             Engine.Create<LoadingAds>();
             Engine.Frame(0);
-            Run(2.5f);
+            Engine.Run(2.5f);
         }, "AdMob", "StartApp");
         Fresh();
         Ready("AdMob");
         Engine.Create<LoadingAds>();
         Engine.Frame(0);
-        Run(2.5f);
+        Engine.Run(2.5f);
         Assert.True(Admob.Instance().isInterstitialReady());
     }
 
@@ -124,10 +124,10 @@ public class MenuTests : SceneTest
         levels.Level1();
         Assert.True(levels.LoadingPannel.activeSelf);
         Assert.False(levels.Pannel.activeSelf);
-        Run(2);
+        Engine.Run(2);
         Assert.Equal(new[] { "StartApp" }, Shown());
         Assert.False(levels.L1.activeSelf);
-        Run(2);
+        Engine.Run(2);
         Assert.Equal(1, PlayerPrefs.GetInt("Level"));
         Assert.False(levels.LoadingPannel.activeSelf);
         Assert.True(levels.L1.activeSelf);
@@ -155,7 +155,7 @@ public class MenuTests : SceneTest
             }
             Engine.Frame(0);
             Call(levels, "Level" + n);
-            Run(4);
+            Engine.Run(4);
             Assert.Equal(n, PlayerPrefs.GetInt("Level"));
             Assert.Equal(new[] { n }, Enumerable.Range(1, 50).Where(i => shown[i - 1].activeSelf));
             Assert.Equal(!withoutApple.Contains(n), levels.Apple.activeSelf);
@@ -171,7 +171,7 @@ public class MenuTests : SceneTest
             LevelsCode levels = Engine.Create<LevelsCode>();
             Engine.Frame(0);
             levels.Level3();
-            Run(2);
+            Engine.Run(2);
         }, "AdMob", "StartApp");
         AssertChain(() =>
         {
@@ -186,7 +186,7 @@ public class MenuTests : SceneTest
         Engine.Frame(0);
         select.Level3();
         select.Back();
-        Run(4);
+        Engine.Run(4);
         Assert.Equal(0, PlayerPrefs.GetInt("Level"));
         Assert.False(select.L3.activeSelf);
     }
@@ -245,9 +245,9 @@ public class MenuTests : SceneTest
         Assert.Same(AdSize.MediumRectangle, Banner().size);
         Assert.Equal(new[] { "StartApp" }, Shown());
         buttons.Resume();
-        Run(0.3f);
+        Engine.Run(0.3f);
         Assert.False(buttons.levels.activeSelf);
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.True(buttons.levels.activeSelf);
         Assert.False(buttons.PausePannel.activeSelf);
 
@@ -271,9 +271,9 @@ public class MenuTests : SceneTest
 
         PlayerPrefs.SetInt("Restart", 5);
         buttons.MainButton();
-        Run(0.3f);
+        Engine.Run(0.3f);
         Assert.Null(Application.loadedLevelName);
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.Equal("Loading", Application.loadedLevelName);
         Assert.Equal(0, PlayerPrefs.GetInt("Restart"));
 
@@ -285,7 +285,7 @@ public class MenuTests : SceneTest
             ButtonsCode next = Engine.Create<ButtonsCode>();
             Engine.Frame(0);
             Call(next, button);
-            Run(0.4f);
+            Engine.Run(0.4f);
             Assert.Equal("GameEnvironment", Application.loadedLevelName);
             Assert.Equal(restart, PlayerPrefs.GetInt("Restart"));
             Assert.Equal(cr, PlayerPrefs.GetInt("CR"));

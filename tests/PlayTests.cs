@@ -51,7 +51,7 @@ public class PlayTests : SceneTest
         stage.Apple2.AddComponent<Animator>();
         Engine.Frame(0.1f);
         Engine.Contact(stage.gameObject, Tagged("Player"));
-        Run(4.3f);
+        Engine.Run(4.3f);
         Assert.True(BallShoot.BallCount);
         Engine.MouseDown(new Vector2(100, 100));
         Engine.Frame(0.1f);
@@ -218,9 +218,9 @@ public class PlayTests : SceneTest
         Assert.Contains(moving, a => !a.enabled);
         Assert.Contains(crashing, a => a.enabled);
         Assert.True(body.isKinematic);
-        Run(1.9f);
+        Engine.Run(1.9f);
         Assert.True(fruit.activeSelf);
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.False(fruit.activeSelf);
     }
 
@@ -254,9 +254,9 @@ public class PlayTests : SceneTest
         Assert.Equal(1, PlayerPrefs.GetInt("Lock" + (number - 3)));
         Assert.False(Field<GameObject>(counter, "Apples").activeSelf);
         Assert.False(Field<GameObject>(counter, "G").activeSelf);
-        Run(2.9f);
+        Engine.Run(2.9f);
         Assert.False(complete.activeSelf);
-        Run(1);
+        Engine.Run(1);
         Assert.True(complete.activeSelf);
         Assert.Same(AdSize.MediumRectangle, Banner().size);
         // t1 was invoked on every frame at the target, yet one interstitial shows.
@@ -266,7 +266,7 @@ public class PlayTests : SceneTest
             MonoBehaviour fresh = Create(counter.GetType());
             Engine.Frame(0);
             Field<Image>(fresh, "fruit").fillAmount = target;
-            Run(3.1f);
+            Engine.Run(3.1f);
         }, "UnityAds", "Vungle", "Heyzap", "AdMob", "StartApp");
     }
 
@@ -295,7 +295,7 @@ public class PlayTests : SceneTest
             Engine.Contact(grounds[i], Tagged(hits[i].tag));
         }
         Assert.Equal(1f, counter.fruit.fillAmount);
-        Run(3.1f);
+        Engine.Run(3.1f);
         Assert.True(counter.LevelComplete.activeSelf);
 
         // CounterFruits completes at 0.8 with the panel alone: no unlock, no banner, no ad.
@@ -305,7 +305,7 @@ public class PlayTests : SceneTest
         Ground4.OnlyOnce1 = true;
         Engine.Frame(0);
         alone.fruit.fillAmount = 0.8f;
-        Run(3.1f);
+        Engine.Run(3.1f);
         Assert.True(alone.LevelComplete.activeSelf);
         Assert.False(alone.G.activeSelf);
         Assert.True(Ground4.OnlyOnce1);
@@ -341,9 +341,9 @@ public class PlayTests : SceneTest
             Assert.False(Field<GameObject>(ground, "G").activeSelf);
             Assert.False(Field<GameObject>(ground, "Apples").activeSelf);
             Assert.Contains(moving, a => !a.enabled);
-            Run(3.9f);
+            Engine.Run(3.9f);
             Assert.False(rate.activeSelf || complete.activeSelf);
-            Run(0.1f);
+            Engine.Run(0.1f);
             Assert.Equal(nativeBanner, Banner() == null);
             Assert.Equal(nativeBanner, Admob.Instance().nativeBanners.ContainsKey("ADD"));
             Assert.Equal(new[] { "AdMob" }, Shown());
@@ -360,7 +360,7 @@ public class PlayTests : SceneTest
             Field<GameObject>(ground, "WaterMellonCrash").AddComponent<Animator>();
             Engine.Frame(0);
             Engine.Contact(ground.gameObject, Tagged("Birds"));
-            Run(4);
+            Engine.Run(4);
         }, "UnityAds", "Vungle", "Heyzap", "AdMob");
     }
 
@@ -374,7 +374,7 @@ public class PlayTests : SceneTest
         second.DummyBall.SetActive(false);
         BallShoot.BallCount = false;
         Engine.Frame(0);
-        Run(0.9f);
+        Engine.Run(0.9f);
         Assert.True(second.DummyBall.activeSelf);
 
         Engine.Contact(second.gameObject, Tagged("Birds"));
@@ -383,14 +383,14 @@ public class PlayTests : SceneTest
         Assert.False(second.DummyBall.activeSelf);
         Engine.Frame(0.1f);
         Assert.False(second.Apple2dummy.activeSelf || second.G1.activeSelf);
-        Run(3);
+        Engine.Run(3);
         Assert.True(fall2.enabled);
         Assert.False(second.Ground3.activeSelf);
-        Run(1);
+        Engine.Run(1);
         Assert.True(second.DummyBall.activeSelf && second.Ground3.activeSelf);
         Assert.False(second.Apple2.activeSelf);
         Assert.False(BallShoot.BallCount);
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.True(second.G1.activeSelf && BallShoot.BallCount);
         Assert.False(second.Ground22.activeSelf);
 
@@ -402,13 +402,13 @@ public class PlayTests : SceneTest
         Engine.Frame(0);
         Engine.Contact(third.gameObject, Tagged("Player"));
         Assert.False(third.G1.activeSelf || third.DummyBall.activeSelf || third.Apple3dummy.activeSelf);
-        Run(3);
+        Engine.Run(3);
         Assert.True(fall3.enabled);
-        Run(1);
+        Engine.Run(1);
         Assert.True(third.G1.activeSelf && third.Ground4.activeSelf && third.DummyBall.activeSelf && BallShoot.BallCount);
         Assert.False(third.Apple3.activeSelf);
         Assert.True(third.Ground33.activeSelf);
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.False(third.Ground33.activeSelf);
     }
 
@@ -428,9 +428,9 @@ public class PlayTests : SceneTest
         last.G1.SetActive(true);
         Engine.Contact(last.gameObject, Tagged("Player"));
         Assert.True(last.G1.activeSelf);
-        Run(7.9f);
+        Engine.Run(7.9f);
         Assert.False(last.GameOver.activeSelf);
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.True(last.GameOver.activeSelf);
         Assert.Same(AdSize.MediumRectangle, Banner().size);
         Assert.Equal(new[] { "StartApp" }, Shown());
@@ -443,7 +443,7 @@ public class PlayTests : SceneTest
         counter.fruit.fillAmount = 0.8f;
         Engine.Frame(0.1f);
         Engine.Contact(after.gameObject, Tagged("Player"));
-        Run(8);
+        Engine.Run(8);
         Assert.True(after.G1.activeSelf);
         Assert.False(after.GameOver.activeSelf);
 
@@ -452,7 +452,7 @@ public class PlayTests : SceneTest
             Ground4 ground = Engine.Create<Ground4>();
             Engine.Frame(0);
             Engine.Contact(ground.gameObject, Tagged("Player"));
-            Run(8);
+            Engine.Run(8);
         }, "Heyzap", "UnityAds", "Vungle", "AdMob", "StartApp");
     }
 
@@ -464,13 +464,13 @@ public class PlayTests : SceneTest
         last.GameOver.SetActive(false);
         Engine.Frame(0);
         Engine.Contact(last.gameObject, Tagged("Player", true));
-        Run(0.9f);
+        Engine.Run(0.9f);
         Assert.True(last.c0.activeSelf);
-        Run(0.2f);
+        Engine.Run(0.2f);
         Assert.False(last.c0.activeSelf || last.c1.activeSelf || last.c2.activeSelf);
-        Run(4.8f);
+        Engine.Run(4.8f);
         Assert.False(last.GameOver.activeSelf);
-        Run(0.2f);
+        Engine.Run(0.2f);
         Assert.True(last.GameOver.activeSelf);
     }
 
@@ -495,16 +495,16 @@ public class PlayTests : SceneTest
         Engine.Contact(hit.gameObject, Tagged("Player"));
         Assert.False(follow.enabled || target.activeSelf || tree.activeSelf);
         Assert.True(end.activeSelf);
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.True(tree.activeSelf);
-        Run(2.8f);
+        Engine.Run(2.8f);
         Assert.False(target.activeSelf);
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.True(target.activeSelf && follow.enabled);
         Assert.False(end.activeSelf);
 
         Engine.Contact(hit.gameObject, Tagged("Player"));
-        Run(3.1f);
+        Engine.Run(3.1f);
         Assert.False(target.activeSelf);
     }
 
@@ -597,26 +597,26 @@ public class PlayTests : SceneTest
         Assert.False(happy.S.activeSelf);
         Assert.True(chance.A1.GetComponent<Animator>().enabled);
 
-        Run(1);
+        Engine.Run(1);
         Assert.False(fall.fal1.activeSelf);
         Assert.True(chance.G1.activeSelf && chance.p1.activeSelf);
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.True(counter.c2.activeSelf);
         Assert.False(counter.c1.activeSelf);
         Assert.False(chance.p1.activeSelf);
-        Run(1.8f);
+        Engine.Run(1.8f);
         Assert.True(happy.H.activeSelf);
-        Run(0.2f);
+        Engine.Run(0.2f);
         Assert.True(happy.S.activeSelf);
         Assert.False(happy.H.activeSelf);
-        Run(1.8f);
+        Engine.Run(1.8f);
         Assert.False(chance2.p2.activeSelf);
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.True(chance2.p2.activeSelf && chance2.p3.activeSelf && a2.enabled);
         Assert.False(chance2.G1.activeSelf);
-        Run(1);
+        Engine.Run(1);
         Assert.True(chance2.G1.activeSelf && chance2.p2.activeSelf);
-        Run(0.1f);
+        Engine.Run(0.1f);
         Assert.False(chance2.p2.activeSelf);
     }
 
@@ -661,7 +661,7 @@ public class PlayTests : SceneTest
         f1 fall = Engine.Create<f1>();
         Engine.Frame(0);
         Engine.Contact(chance.gameObject, Tagged("Player"));
-        Run(2);
+        Engine.Run(2);
         Assert.Single(Engine.Errors, e => e.Contains("couldn't be called"));
         Assert.False(fall.fal1.activeSelf);
     }

@@ -37,17 +37,6 @@ public abstract class SceneTest
         StartAppWrapper.loads = 0;
     }
 
-    /// <summary>
-    /// Frames of a tenth of a second until that much game time has passed.
-    /// </summary>
-    protected static void Run(float seconds)
-    {
-        for (int i = 0; i < Math.Round(seconds * 10); i++)
-        {
-            Engine.Frame(0.1f);
-        }
-    }
-
     protected static void Ready(string network)
     {
         switch (network)
