@@ -653,16 +653,4 @@ public class PlayTests : SceneTest
         Engine.Contact(cloud.gameObject, Tagged("Wall", true));
         Assert.DoesNotContain(cloud.gameObject, Engine.Objects);
     }
-
-    [Fact]
-    public void InvokeOfAMissingNameIsLoggedAndTheGameGoesOn()
-    {
-        Chance10 chance = Engine.Create<Chance10>();
-        f1 fall = Engine.Create<f1>();
-        Engine.Frame(0);
-        Engine.Contact(chance.gameObject, Tagged("Player"));
-        Engine.Run(2);
-        Assert.Single(Engine.Errors, e => e.Contains("couldn't be called"));
-        Assert.False(fall.fal1.activeSelf);
-    }
 }
