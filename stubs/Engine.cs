@@ -40,7 +40,6 @@ namespace StandIn
         public static readonly List<Drawing> Drawn = new List<Drawing>();
         public static readonly List<AudioClip> Played = new List<AudioClip>();
         public static readonly List<string> OpenedUrls = new List<string>();
-        public static readonly List<string> Errors = new List<string>();
         public static bool QuitRequested;
 
         /// <summary>
@@ -57,7 +56,6 @@ namespace StandIn
             Drawn.Clear();
             Played.Clear();
             OpenedUrls.Clear();
-            Errors.Clear();
             QuitRequested = false;
             Input.mouse = default(Vector3);
             Input.mouseDown = Input.mouseUp = false;

@@ -137,7 +137,6 @@ namespace UnityEngine
 
         public static void LogError(object message)
         {
-            Engine.Errors.Add(message.ToString());
             Console.Error.WriteLine(message);
         }
     }
