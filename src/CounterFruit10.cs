@@ -23,10 +23,11 @@ public class CounterFruit10 : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-		// Requires fillAmount to equal exactly 0.8. The block repeats every frame while that
-		// holds, so t1 may be invoked many times.
-		if (fruit.fillAmount == 0.8f) {
+		// Requires fillAmount to equal exactly 0.8. LcAds lets the block run on the first frame
+		// that holds only, so t1 is invoked once.
+		if (fruit.fillAmount == 0.8f && !LcAds) {
 			Ground4.OnlyOnce1=false;
+			LcAds=true;
 			// Persists Lock7 as 1 on completion.
 			PlayerPrefs.SetInt("Lock7",1);
 			Apples.SetActive(false);

@@ -19,10 +19,11 @@ public class CounterFruit13 : MonoBehaviour
 	void Update()
 	{
 		
-		// Fires only on an exact 0.8f match, and again on each frame it holds.
-		if(fruit.fillAmount == 0.8f)
+		// Fires once, on the first frame with an exact 0.8f match.
+		if(fruit.fillAmount == 0.8f && !LcAds)
 		{
 			Ground4.OnlyOnce1 = false ;
+			LcAds = true ;
 			// The key is the class number minus three: CounterFruit13 unlocks Lock10.
 			PlayerPrefs.SetInt ("Lock10",1 );
 			Apples.SetActive (false);

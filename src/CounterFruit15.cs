@@ -19,10 +19,11 @@ public class CounterFruit15 : MonoBehaviour
 	void Update()
 	{
 		
-		// Fires only on an exact 0.8f match, and again on each frame it holds.
-		if(fruit.fillAmount == 0.8f)
+		// Fires once, on the first frame with an exact 0.8f match.
+		if(fruit.fillAmount == 0.8f && !LcAds)
 		{
 			Ground4.OnlyOnce1 = false ;
+			LcAds = true ;
 			// The key is the class number minus three: CounterFruit15 unlocks Lock12.
 			PlayerPrefs.SetInt ("Lock12",1 );
 			Apples.SetActive (false);

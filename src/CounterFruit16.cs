@@ -3,6 +3,7 @@ using UnityEngine;
 
 public class CounterFruit16 : MonoBehaviour
 {
+	private bool LcAds;
 	bool OnlyOnce ;
 	public Image fruit ;
 	public GameObject LevelComplete , Apples, G;
@@ -18,10 +19,11 @@ public class CounterFruit16 : MonoBehaviour
 	void Update()
 	{
 		
-		// Fires only on an exact 0.8f match, and again on each frame it holds.
-		if(fruit.fillAmount == 0.8f)
+		// Fires once, on the first frame with an exact 0.8f match.
+		if(fruit.fillAmount == 0.8f && !LcAds)
 		{
 			Ground4.OnlyOnce1 = false ;
+			LcAds = true ;
 			// The key is the class number minus three: CounterFruit16 unlocks Lock13.
 			PlayerPrefs.SetInt ("Lock13",1 );
 			Apples.SetActive (false);

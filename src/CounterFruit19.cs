@@ -19,10 +19,11 @@ public class CounterFruit19 : MonoBehaviour
 	void Update()
 	{
 		
-		// Fires only on an exact 0.8f match, and again on each frame it holds.
-		if(fruit.fillAmount == 0.8f)
+		// Fires once, on the first frame with an exact 0.8f match.
+		if(fruit.fillAmount == 0.8f && !LcAds)
 		{
 			Ground4.OnlyOnce1 = false ;
+			LcAds = true ;
 			// The key is the class number minus three: CounterFruit19 unlocks Lock16.
 			PlayerPrefs.SetInt ("Lock16",1 );
 			Apples.SetActive (false);

@@ -19,11 +19,12 @@ public class CounterFruit24 : MonoBehaviour
 	void Update()
 	{
 		
-		// Unlike the 0.8f levels, this fires only when the gauge is exactly full, on each such
-		// frame.
-		if(fruit.fillAmount == 1)
+		// Unlike the 0.8f levels, this fires only when the gauge is exactly full, and once, on the
+		// first such frame.
+		if(fruit.fillAmount == 1 && !LcAds)
 		{
 			Ground4.OnlyOnce1 = false ;
+			LcAds = true ;
 			// The key is the class number minus three: CounterFruit24 unlocks Lock21.
 			PlayerPrefs.SetInt ("Lock21",1 );
 			Apples.SetActive (false);

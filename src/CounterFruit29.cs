@@ -26,9 +26,10 @@ public class CounterFruit29 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (fruit.fillAmount == 0.8f)
+        if (fruit.fillAmount == 0.8f && !LcAds)
         {
             Ground4.OnlyOnce1 = false;
+            LcAds = true;
             // The key number runs three below the class number: CounterFruit29 writes Lock26.
             PlayerPrefs.SetInt("Lock26", 1);
             Apples.SetActive(false);

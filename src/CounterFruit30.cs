@@ -26,9 +26,10 @@ public class CounterFruit30 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (fruit.fillAmount == 0.8f)
+        if (fruit.fillAmount == 0.8f && !LcAds)
         {
             Ground4.OnlyOnce1 = false;
+            LcAds = true;
             // The key number runs three below the class number: CounterFruit30 writes Lock27.
             PlayerPrefs.SetInt("Lock27", 1);
             Apples.SetActive(false);

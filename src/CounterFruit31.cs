@@ -26,9 +26,10 @@ public class CounterFruit31 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (fruit.fillAmount == 0.8f)
+        if (fruit.fillAmount == 0.8f && !LcAds)
         {
             Ground4.OnlyOnce1 = false;
+            LcAds = true;
             // The key number runs three below the class number: CounterFruit31 writes Lock28.
             PlayerPrefs.SetInt("Lock28", 1);
             Apples.SetActive(false);

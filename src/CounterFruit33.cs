@@ -26,9 +26,10 @@ public class CounterFruit33 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (fruit.fillAmount == 0.8f)
+        if (fruit.fillAmount == 0.8f && !LcAds)
         {
             Ground4.OnlyOnce1 = false;
+            LcAds = true;
             // The key number runs three below the class number: CounterFruit33 writes Lock30.
             PlayerPrefs.SetInt("Lock30", 1);
             Apples.SetActive(false);

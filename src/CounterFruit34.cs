@@ -26,9 +26,10 @@ public class CounterFruit34 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (fruit.fillAmount == 0.8f)
+        if (fruit.fillAmount == 0.8f && !LcAds)
         {
             Ground4.OnlyOnce1 = false;
+            LcAds = true;
             // The key number runs three below the class number: CounterFruit34 writes Lock31.
             PlayerPrefs.SetInt("Lock31", 1);
             Apples.SetActive(false);

@@ -26,9 +26,10 @@ public class CounterFruit39 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (fruit.fillAmount == 1)
+        if (fruit.fillAmount == 1 && !LcAds)
         {
             Ground4.OnlyOnce1 = false;
+            LcAds = true;
             // The key number runs three below the class number: CounterFruit39 writes Lock36.
             PlayerPrefs.SetInt("Lock36", 1);
             Apples.SetActive(false);

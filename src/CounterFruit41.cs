@@ -26,9 +26,10 @@ public class CounterFruit41 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (fruit.fillAmount == 1)
+        if (fruit.fillAmount == 1 && !LcAds)
         {
             Ground4.OnlyOnce1 = false;
+            LcAds = true;
             // The key number runs three below the class number: CounterFruit41 writes Lock38.
             PlayerPrefs.SetInt("Lock38", 1);
             Apples.SetActive(false);

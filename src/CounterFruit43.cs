@@ -26,9 +26,10 @@ public class CounterFruit43 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (fruit.fillAmount == 1)
+        if (fruit.fillAmount == 1 && !LcAds)
         {
             Ground4.OnlyOnce1 = false;
+            LcAds = true;
             // The key number runs three below the class number: CounterFruit43 writes Lock40.
             PlayerPrefs.SetInt("Lock40", 1);
             Apples.SetActive(false);

@@ -8,6 +8,7 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class CounterFruit44 : MonoBehaviour
 {
+    private bool LcAds;
     bool OnlyOnce;
     public Image fruit;
     public GameObject LevelComplete;
@@ -22,9 +23,10 @@ public class CounterFruit44 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (fruit.fillAmount == 1)
+        if (fruit.fillAmount == 1 && !LcAds)
         {
             Ground4.OnlyOnce1 = false;
+            LcAds = true;
             // The key number runs three below the class number: CounterFruit44 writes Lock41.
             PlayerPrefs.SetInt("Lock41", 1);
             Apples.SetActive(false);

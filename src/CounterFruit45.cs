@@ -26,9 +26,10 @@ public class CounterFruit45 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (fruit.fillAmount == 1)
+        if (fruit.fillAmount == 1 && !LcAds)
         {
             Ground4.OnlyOnce1 = false;
+            LcAds = true;
             // The key number runs three below the class number: CounterFruit45 writes Lock42.
             PlayerPrefs.SetInt("Lock42", 1);
             Apples.SetActive(false);

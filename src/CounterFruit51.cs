@@ -17,9 +17,10 @@ public class CounterFruit51 : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		if (fruit.fillAmount == 1)
+		if (fruit.fillAmount == 1 && !LcAds)
 		{
 			Ground4.OnlyOnce1 = false;
+			LcAds = true;
 			// PlayerPrefs persists "Lock48", so the unlock survives a restart.
 			PlayerPrefs.SetInt ("Lock48", 1);
 			Apples.SetActive(false);

@@ -18,9 +18,10 @@ public class CounterFruit9 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// This level completes when the meter reaches 0.8, not when it is full.
-		if (fruit.fillAmount == 0.8f)
+		if (fruit.fillAmount == 0.8f && !LcAds)
 		{
 			Ground4.OnlyOnce1 =false;
+			LcAds =true;
 			// PlayerPrefs persists "Lock6", so the unlock survives a restart.
 			PlayerPrefs.SetInt ("Lock6", 1);
 			Apples.SetActive(false);

@@ -7,6 +7,7 @@ public class CounterFruits : MonoBehaviour {
 	public GameObject LevelComplete;
 	public GameObject Apples;
 	public GameObject G;
+	bool LcAds;
 	// Use this for initialization
 	void Start () {
 		fruit.fillAmount = 0;
@@ -14,8 +15,9 @@ public class CounterFruits : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (fruit.fillAmount == 0.8f)
+		if (fruit.fillAmount == 0.8f && !LcAds)
 		{
+			LcAds = true;
 			Apples.SetActive(false);
 			G.SetActive(false);
 			// No ads and no saved unlock here. After three seconds t1 only opens the

@@ -64,8 +64,8 @@ public class MainMenuCode : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the exit panel. The camera is switched off while the panel is up, and No turns it back
-    /// on.
+    /// Shows the exit panel. The camera is switched off while the panel is up, and No or NoButton
+    /// turns it back on.
     /// </summary>
     public void Exit()
     {
@@ -109,6 +109,7 @@ public class MainMenuCode : MonoBehaviour
     {
         AudioSource.PlayClipAtPoint(Click, transform.position);
         admob.Admob.Instance().showBannerRelative(admob.AdSize.IABBanner, admob.AdPosition.TOP_CENTER, 0, "defaultBanner");
+        Camera.SetActive(true);
         ExitPannel.SetActive(false);
         
     }

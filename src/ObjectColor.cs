@@ -4,8 +4,9 @@ public class ObjectColor : MonoBehaviour {
 
 	
 	void OnSetColor(Color color) {
-		// Copies the shared material so that other renderers using it keep their colour.
-		Material material = new Material(GetComponent<Renderer>().sharedMaterial);
+		// The renderer's own copy of the shared material, made on first use, so that other renderers
+		// using it keep their colour.
+		Material material = GetComponent<Renderer>().material;
 		material.color = color;
 		GetComponent<Renderer>().material = material;
 	}

@@ -69,6 +69,7 @@ public class MenuTests : SceneTest
         menu.Exit();
         Assert.Equal(new[] { "Heyzap" }, Shown());
         menu.NoButton();
+        Assert.True(menu.Camera.activeSelf);
         Assert.False(menu.ExitPannel.activeSelf);
         Ready("Vungle");
         menu.Exit();

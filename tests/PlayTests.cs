@@ -259,8 +259,12 @@ public class PlayTests : SceneTest
         Engine.Run(1);
         Assert.True(complete.activeSelf);
         Assert.Same(AdSize.MediumRectangle, Banner().size);
-        // t1 was invoked on every frame at the target, yet one interstitial shows.
         Assert.Equal(new[] { "StartApp" }, Shown());
+        // The meter stays at the target, yet the level completes once: the panel, once closed,
+        // stays closed.
+        complete.SetActive(false);
+        Engine.Run(4);
+        Assert.False(complete.activeSelf);
         AssertChain(() =>
         {
             MonoBehaviour fresh = Create(counter.GetType());
@@ -307,6 +311,9 @@ public class PlayTests : SceneTest
         alone.fruit.fillAmount = 0.8f;
         Engine.Run(3.1f);
         Assert.True(alone.LevelComplete.activeSelf);
+        alone.LevelComplete.SetActive(false);
+        Engine.Run(4);
+        Assert.False(alone.LevelComplete.activeSelf);
         Assert.False(alone.G.activeSelf);
         Assert.True(Ground4.OnlyOnce1);
         Assert.Empty(Shown());
