@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// J21 to J23: the colour picker, cursor locking and the convex hull.
+/// The colour picker, cursor locking and the convex hull.
 /// </summary>
 public class AddonTests : SceneTest
 {

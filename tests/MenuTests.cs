@@ -5,8 +5,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// J1 to J6: the loading screen, the main menu, the level select, the lock overlays, the level
-/// switcher and the in-game buttons.
+/// The loading screen, the main menu, the level select, the lock overlays, the level switcher
+/// and the in-game buttons.
 /// </summary>
 public class MenuTests : SceneTest
 {

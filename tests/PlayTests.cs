@@ -8,7 +8,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// J7 to J20: the throw, the bands, the cameras, the meter and the level ends.
+/// The throw, the bands, the cameras, the meter and the level ends.
 /// </summary>
 public class PlayTests : SceneTest
 {
