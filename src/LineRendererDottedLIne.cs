@@ -15,7 +15,7 @@ public class LineRendererDottedLIne : MonoBehaviour {
         // Tiles the texture once per unit of length. For example, newPosition (3,4) gives a scale
         // of 5.
         line.material.SetTextureScale("_MainTex", new Vector2(newPosition.magnitude, 1));
-        line.SetPosition(0, (Vector3)newPosition);
+        line.SetPosition(0, newPosition);
     }
     
     // Update is called once per frame

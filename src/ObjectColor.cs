@@ -6,9 +6,7 @@ public class ObjectColor : MonoBehaviour {
 	void OnSetColor(Color color) {
 		// The renderer's own copy of the shared material, made on first use, so that other renderers
 		// using it keep their colour.
-		Material material = GetComponent<Renderer>().material;
-		material.color = color;
-		GetComponent<Renderer>().material = material;
+		GetComponent<Renderer>().material.color = color;
 	}
 	
 	

@@ -106,11 +106,6 @@ namespace UnityEngine
                 }
                 return instance;
             }
-            set
-            {
-                instance = value;
-                sharedMaterial = value;
-            }
         }
     }
 
